@@ -1,5 +1,6 @@
 using System;
 using FSHServeLib;
+using FileSyncAdministrator.Properties;
 
 namespace FileSyncAdministrator
 {
