@@ -59,6 +59,8 @@ namespace FileSyncAdministrator
             this.listView_files = new System.Windows.Forms.ListView();
             this.imageList_tabs = new System.Windows.Forms.ImageList(this.components);
             this.mNotifyIcon = new System.Windows.Forms.NotifyIcon(this.components);
+            this.mContextMenu = new System.Windows.Forms.ContextMenu();
+            this.mContextMenuItem = new System.Windows.Forms.MenuItem();
             this.timer_periodic = new System.Windows.Forms.Timer(this.components);
             this.statusStrip_main = new System.Windows.Forms.StatusStrip();
             this.toolStripStatusLabel_currentStatus = new System.Windows.Forms.ToolStripStatusLabel();
@@ -408,7 +410,25 @@ namespace FileSyncAdministrator
             // 
             // mNotifyIcon
             // 
+            this.mNotifyIcon.ContextMenu = this.mContextMenu;
             this.mNotifyIcon.Visible = true;
+            this.mNotifyIcon.BalloonTipClicked += new System.EventHandler(this.mNotifyIcon_BalloonTipClicked);
+            this.mNotifyIcon.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.mNotifyIcon_MouseDoubleClick);
+            // 
+            // mContextMenu
+            // 
+            this.mContextMenu.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
+            this.mContextMenuItem});
+            // 
+            // mContextMenuItem
+            // 
+            this.mContextMenuItem.Index = 0;
+            this.mContextMenuItem.Text = "Exit";
+            this.mContextMenuItem.Click += new System.EventHandler(this.mContextMenuItem_Click);
+            // 
+            // timer_periodic
+            // 
+            this.timer_periodic.Tick += new System.EventHandler(this.timer_periodic_Tick);
             // 
             // statusStrip_main
             // 

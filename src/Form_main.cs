@@ -34,6 +34,15 @@ namespace FileSyncAdministrator
         public Form_main()
         {
             InitializeComponent();
+            mFSH = Utility.Host;
+            mFSH.ServiceShutdown += mFSH_ServiceShutdown;
+            mNotifyIcon.Icon = this.Icon;
+            mNotifyIcon.Text = Utility.ProductShortName;
+            RestoreState();
+            InitializeOptionsPane();
+            InitializeMaintenancePane();
+            refreshStatusPane(true);
+            timer_periodic.Start();
         }
 
         protected override void SetVisibleCore(bool value)
