@@ -404,8 +404,8 @@ namespace FileSyncAdministrator
             if (this.mFSH.SyncPollSeconds > 0)
             {
                 this.numericUpDown_pollSeconds.Enabled = true;
-                // Checking the radio runs its handler, which only enables the box. The stored
-                // seconds stay as they are.
+                // Checking the radio runs its handler, which enables the box and stores its
+                // seconds, the value just read.
                 this.radioButton_pollAutomatically.Checked = true;
             }
             else
@@ -427,6 +427,10 @@ namespace FileSyncAdministrator
         private void radioButton_pollAutomatically_CheckedChanged(object sender, EventArgs e)
         {
             this.numericUpDown_pollSeconds.Enabled = true;
+            // Both radios' handlers run on a change, the unchecked one first: coming from manual,
+            // that one has just stored 0, so the box's seconds are stored again.
+            if (this.radioButton_pollAutomatically.Checked)
+                numericUpDown_pollSeconds_ValueChanged(sender, e);
         }
         private void radioButton_pollManually_CheckedChanged(object sender, EventArgs e)
         {
