@@ -93,7 +93,7 @@ namespace FSHServeLib
             if (mLastHistoryRead == null)
                 return 0;
             var events = new Stack<string[]>();
-            foreach (string line in ReadLines("history.txt"))
+            foreach (string line in mLastHistoryRead.Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries))
                 events.Push(line.Split('\t'));
             mSearches[++mLastSearch] = events;
             return mLastSearch;
