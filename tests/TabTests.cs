@@ -15,6 +15,7 @@ using static Harness;
 public class TabTests
 {
     static readonly string TwoEvents = Events("1 2026-12-01T10:00:00 Pass Startup", "2 2026-12-02T11:30:00 Warning ConflictedFile /u/a.txt");
+    static readonly string TwoMoreEvents = Events("3 2026-12-03T08:00:00 Information Paused", "4 2026-12-03T09:00:00 Information Resumed");
 
     static string Shown(DateTime date)
     {
@@ -41,7 +42,7 @@ public class TabTests
                 Shown(new DateTime(2026, 12, 2, 11, 30, 0)) + "|" + Resources.str_warning + "|" + string.Format(Resources.str_conflicted_file_retry, "/u/a.txt"),
                 Shown(new DateTime(2026, 12, 1, 10, 0, 0)) + "|" + Resources.str_pass + "|" + string.Format(Resources.str_started_successfully, "File Sync") }, Rows(main));
 
-            File.AppendAllText(StoreFile("history.txt"), Events("3 2026-12-03T08:00:00 Information Paused", "4 2026-12-03T09:00:00 Information Resumed"));
+            File.AppendAllText(StoreFile("history.txt"), TwoMoreEvents);
             Pump(() => Rows(main).Length == 4);
             Assert.Equal(new[] { "4", "3", "2", "1" }, Ids(main));
         }
@@ -79,6 +80,7 @@ public class TabTests
             File.WriteAllText(StoreFile("conflicts.txt"), "/u/a.txt\n");
             Pump(() => icon.BalloonTipText != "");
             Assert.Equal(Resources.str_conflicted_file_will_retry, icon.BalloonTipText);
+            ExitFromTray(main);
         }
     }
 
@@ -102,8 +104,7 @@ public class TabTests
     [Fact]
     public void ClearSelectedItemsRemovesThemAndSelectsTheNeighbour()
     {
-        string fourEvents = TwoEvents + Events("3 2026-12-03T08:00:00 Information Paused", "4 2026-12-03T09:00:00 Information Resumed");
-        using (Form_main main = OpenMain("history.txt", fourEvents))
+        using (Form_main main = OpenMain("history.txt", TwoEvents + TwoMoreEvents))
         {
             Get<ListView>(main, "listView_status").Items[1].Selected = true;
             Click(main, "button_clearEvent");
@@ -116,8 +117,7 @@ public class TabTests
     [Fact]
     public void AfterALastRowIsDeletedTheNewLastIsSelectedAndAfterSeveralNone()
     {
-        string fourEvents = TwoEvents + Events("3 2026-12-03T08:00:00 Information Paused", "4 2026-12-03T09:00:00 Information Resumed");
-        using (Form_main main = OpenMain("history.txt", fourEvents))
+        using (Form_main main = OpenMain("history.txt", TwoEvents + TwoMoreEvents))
         {
             ListView list = Get<ListView>(main, "listView_status");
             list.Items[3].Selected = true;
@@ -265,6 +265,7 @@ public class TabTests
             Pump(() => Rows(main).Length == 2);
             Assert.Equal(new[] { string.Format(Resources.str_resolved_conflicted_file_removed, "/u/b.txt"), string.Format(Resources.str_resolved_conflicted_file_retry, "/u/a.txt") },
                 Rows(main).Select(row => row.Split('|')[2]));
+            ExitFromTray(main);
         }
     }
 
