@@ -427,13 +427,15 @@ namespace FileSyncAdministrator
         private void radioButton_pollAutomatically_CheckedChanged(object sender, EventArgs e)
         {
             this.numericUpDown_pollSeconds.Enabled = true;
-            // Both radios' handlers run on a change, the unchecked one first: coming from manual,
-            // that one has just stored 0, so the box's seconds are stored again.
+            // Choosing manual polling stored 0, so the box's seconds are stored again.
             if (this.radioButton_pollAutomatically.Checked)
                 numericUpDown_pollSeconds_ValueChanged(sender, e);
         }
         private void radioButton_pollManually_CheckedChanged(object sender, EventArgs e)
         {
+            // The handler also runs when the radio becomes unchecked; only a checked one is manual.
+            if (!this.radioButton_pollManually.Checked)
+                return;
             this.numericUpDown_pollSeconds.Enabled = false;
             // Manual mode is stored as 0, and InitializeOptionsPane reads 0 back as manual.
             this.mFSH.SyncPollSeconds = 0;
@@ -463,12 +465,14 @@ namespace FileSyncAdministrator
         {
             AboutBox about = new AboutBox();
             about.ShowDialog();
+            about.Dispose();
         }
 
         private void linkLabel_resolveFileConflicts_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             ResolveConflictsDialog resolveDlg = new ResolveConflictsDialog();
             resolveDlg.ShowDialog();
+            resolveDlg.Dispose();
         }
 
         private void linkLabel_forceResync_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
