@@ -490,7 +490,7 @@ namespace FileSyncAdministrator
         {
             // Index 2 is the maintenance tab because of the order the tabs are added in the
             // designer. Its controls are built but never shown.
-            TabPage removeThisTab = (TabPage)tabControl_main.TabPages[2];
+            TabPage removeThisTab = tabControl_main.TabPages[2];
             tabControl_main.TabPages.Remove(removeThisTab);
         }
 
