@@ -11,7 +11,7 @@ using Xunit;
 using static Harness;
 
 /// <summary>
-/// The program's start, the activation check, the tray and the service's shutdown (jobs 1 to 3, 17, 18).
+/// The program's start, the activation check, the tray and the service's shutdown.
 /// </summary>
 public class StartTests
 {

@@ -10,7 +10,7 @@ using Xunit;
 using static Harness;
 
 /// <summary>
-/// The Status tab and the status bar (jobs 4 to 9), and the Options tab (jobs 10 to 16).
+/// The Status tab and the status bar, and the Options tab.
 /// </summary>
 public class TabTests
 {
